@@ -29,7 +29,7 @@ public class StringUtilTests
     [Fact]
     public void StrReplaceCleansAResponse()
     {
-        var raw = "jsonp1({\"name\":\"<em>Song<\\/em> \\\"live\\\"\",\"default\":\"a\\\\b\"})";
+        var raw = "jsonp1({\"name\":\"<em>So</em>ng <em>\\\"live\\\"<\\/em>\",\"default\":\"a\\\\b\"})";
         Assert.Equal("{\"name\":\"Song live\",\"defaults\":\"a//b\"}", StringUtil.strReplace(raw));
         Assert.Equal("{\"a\":1}", StringUtil.strReplace("cb{\"a\":1}"));
         Assert.Throws<ArgumentOutOfRangeException>(() => StringUtil.strReplace("no brace"));
