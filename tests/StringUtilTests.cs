@@ -1,4 +1,3 @@
-using System;
 using SelviTix;
 using Xunit;
 
@@ -32,6 +31,6 @@ public class StringUtilTests
         var raw = "jsonp1({\"name\":\"<em>So</em>ng <em>\\\"live\\\"<\\/em>\",\"default\":\"a\\\\b\"})";
         Assert.Equal("{\"name\":\"Song live\",\"defaults\":\"a//b\"}", StringUtil.strReplace(raw));
         Assert.Equal("{\"a\":1}", StringUtil.strReplace("cb{\"a\":1}"));
-        Assert.Throws<ArgumentOutOfRangeException>(() => StringUtil.strReplace("no brace"));
+        Assert.Equal("not found", StringUtil.strReplace("not found"));
     }
 }

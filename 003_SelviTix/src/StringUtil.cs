@@ -54,7 +54,10 @@ namespace SelviTix
         public static string strReplace(string str)
         {
             //去除窗口名
-            str = str.Substring(str.IndexOf("{"));
+            if (!(str.IndexOf("{") == -1))
+            {
+                str = str.Substring(str.IndexOf("{"));
+            }
             //去除末尾括号
             if (!(str.LastIndexOf(")") == -1))
             {
