@@ -28,8 +28,8 @@ namespace SelviTix
                 // FileMode.Create overwrites any existing file.
                 file = new FileStream(fileUrl + fileName, FileMode.Create);
 
-                DataContractSerializer Formatter = new DataContractSerializer(typeof(T));
-                Formatter.WriteObject(file, c);
+                DataContractSerializer serializer = new DataContractSerializer(typeof(T));
+                serializer.WriteObject(file, c);
             }
             catch (Exception)
             {
@@ -61,8 +61,8 @@ namespace SelviTix
                 }
                 // FileShare.Read lets other readers open the file at the same time.
                 file = new FileStream(fileUrl + fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
-                DataContractSerializer bf = new DataContractSerializer(typeof(T));
-                c = (T)bf.ReadObject(file);
+                DataContractSerializer serializer = new DataContractSerializer(typeof(T));
+                c = (T)serializer.ReadObject(file);
                 return c;
             }
             catch (Exception)
