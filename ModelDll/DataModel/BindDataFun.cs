@@ -79,14 +79,14 @@ namespace ModelDll.DataModel
         /// <summary>
         /// Static, so one list is shared by every caller in the process.
         /// </summary>
-        public static List<BindDataFun.DataBindMod> bindData = new List<BindDataFun.DataBindMod>();
+        public static List<DataBindMod> bindData = new List<DataBindMod>();
 
 
         /// <summary>
         /// Only the two catalogue labels in the cases give a link. A null or unmatched DataSource
         /// yields an empty string. Matching is exact and case-sensitive.
         /// </summary>
-        public static String getPlayePath(BindDataFun.DataBindMod dbm)
+        public static String getPlayePath(DataBindMod dbm)
         {
             if (dbm.DataSource != null)
             {
@@ -106,7 +106,7 @@ namespace ModelDll.DataModel
         /// <summary>
         /// Same rule as getPlayePath: a null or unmatched DataSource returns an empty string.
         /// </summary>
-        public static String getImagePath(BindDataFun.DataBindMod dbm)
+        public static String getImagePath(DataBindMod dbm)
         {
             if (dbm.DataSource != null)
             {
